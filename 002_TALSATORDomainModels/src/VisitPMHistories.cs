@@ -1,0 +1,18 @@
+namespace TALSATOR.Domain.Models
+{
+    /// <summary>
+    /// Join row between a visit and a history entry; SinceYear is stored as text.
+    /// </summary>
+    public class VisitPMHistories:BaseModel
+    {
+        public string VisitID { get; set; }
+        public string PMHistoryID { get; set; }
+        public string SinceYear { get; set; }
+        public string Note { get; set; }
+        public Visits Visits { get; set; }
+        /// <summary>
+        /// This navigation is typed as PSHistories, not PMHistories.
+        /// </summary>
+        public PSHistories PMHistories { get; set; }
+    }
+}
