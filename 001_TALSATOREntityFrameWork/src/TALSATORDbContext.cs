@@ -7,6 +7,45 @@ namespace TALSATOR.EntityFrameWork
 {
     public partial class TALSATORDbContext : DbContext
     {
+        public TALSATORDbContext(DbContextOptions<TALSATORDbContext> options) : base(options)
+        {
+        }
+
+        public DbSet<Doctors> Doctors { get; set; }
+        public DbSet<ImagePaths> ImagePaths { get; set; }
+        public DbSet<Prescriptions> Prescriptions { get; set; }
+        public DbSet<VisitAttachment> VisitAttachment { get; set; }
+        public DbSet<VisitChiefComplaints> VisitChiefComplaints { get; set; }
+        public DbSet<VisitDiagnosis> VisitDiagnosis { get; set; }
+        public DbSet<VisitDrugHisotries> VisitDrugHisotries { get; set; }
+        public DbSet<VisitPMHistories> VisitPMHistories { get; set; }
+        public DbSet<VisitPSHistories> VisitPSHistories { get; set; }
+        public DbSet<VisitInvestigations> VisitInvestigation { get; set; }
+        public DbSet<Doses> Doses { get; set; }
+        public DbSet<Drugs> Drugs { get; set; }
+        public DbSet<DurationNames> DurationNames { get; set; }
+        public DbSet<DurationNumbers> DurationNumbers { get; set; }
+        public DbSet<Forms> Forms { get; set; }
+        public DbSet<Frequencies> Frequencies { get; set; }
+        public DbSet<Routes> Routes { get; set; }
+        public DbSet<CheifComplaints> CheifComplaints { get; set; }
+        public DbSet<Diagnosis> Diagnosis { get; set; }
+        public DbSet<Possibilities> Possibilities { get; set; }
+        public DbSet<DrugHistories> DrugHistories { get; set; }
+        public DbSet<PMHistories> PMHistories { get; set; }
+        public DbSet<PSHistories> PSHistories { get; set; }
+        public DbSet<Investigations> Investigations { get; set; }
+        public DbSet<Visits> Visits { get; set; }
+        public DbSet<Patients> Patients { get; set; }
+        public DbSet<Governorates> Governorates { get; set; }
+
+        protected override void OnModelCreating(ModelBuilder modelBuilder)
+        {
+            modelBuilder.Entity<Possibilities>().HasData(GetPossibilities());
+            modelBuilder.Entity<Frequencies>().HasData(GetFrequencies());
+            modelBuilder.Entity<Governorates>().HasData(GetGovernorates());
+        }
+
         #region DEFAULT SEEDS
                 /// <summary>
                 /// Each Id here is a fixed literal, so every call returns the same four keys for
