@@ -1445,9 +1445,6 @@ namespace TALSATOR.EntityFramework.Migrations
                 name: "Doctors");
 
             migrationBuilder.DropTable(
-                name: "Examinations");
-
-            migrationBuilder.DropTable(
                 name: "ImagePaths");
 
             migrationBuilder.DropTable(
@@ -1531,6 +1528,11 @@ namespace TALSATOR.EntityFramework.Migrations
             migrationBuilder.DropTable(
                 name: "Governorates");
 
+            // DItems and the tables around it point at Definitions and the ordre_* lookups, which
+            // no migration creates, so SQLite refuses to drop them while foreign keys are enforced.
+            // The pragma takes effect only outside a transaction.
+            migrationBuilder.Sql("PRAGMA foreign_keys = OFF;", suppressTransaction: true);
+
             // InvoiceCharge goes first because it references both Invoices and DItems.
             migrationBuilder.DropTable(
                 name: "InvoiceCharge");
@@ -1570,13 +1572,14 @@ namespace TALSATOR.EntityFramework.Migrations
                 name: "WorkOrders");
 
             // DItems and Invoices point at each other, so one must be dropped while the other
-            // still references it. Dropping DItems first relies on the remaining cascades clearing
-            // the dependent rows.
+            // still references it.
             migrationBuilder.DropTable(
                 name: "DItems");
 
             migrationBuilder.DropTable(
                 name: "Invoices");
+
+            migrationBuilder.Sql("PRAGMA foreign_keys = ON;", suppressTransaction: true);
         }
     }
 }
