@@ -23,14 +23,13 @@ namespace TALSATOR.Tests
                     HistoryOfIllness = "cough for a week",
                     Patients = new Patients { Id = "p1", Name = "Ahmed Karim", GovernoratesID = Database.Erbil },
                     VisitChiefComplaints = [new() { Id = "vc1", DurationOfCheifComplaint = "7 days", CheifComplaints = new() { Id = "c1", CheifComplaint = "Cough" } }],
-                    VisitPMHistories = [new() { Id = "vpm1", SinceYear = "2019", Note = "controlled" }],
+                    VisitPMHistories = [new() { Id = "vpm1", SinceYear = "2019", Note = "controlled", PMHistories = new() { Id = "pm1", Level1 = "Asthma" } }],
                     VisitPSHistories = [new() { Id = "vps1", Since = "2020", PSHistories = new() { Id = "ps1", Name = "Appendectomy" } }],
                     VisitDrugHisotries = [new() { Id = "vdh1", Since = "2021", PSHistories = new() { Id = "dh1", Name = "Aspirin" } }],
                     VisitDiagnosis = [new() { Id = "vd1", Note = "viral", Possibilities = context.Possibilities.Find("47402be3-aa55-42c8-ac59-ad72eb49a6d9") }],
                     Prescriptions = [new() { Id = "rx1", Note = "after meals", Drugs = new() { Id = "d1", Name = "Paracetamol" }, Frequencies = context.Frequencies.First(f => f.Number == "Twice daily") }],
                     VisitAttachment = [new() { Id = "va1", Path = "/scans/chest.pdf" }],
                 };
-                context.PMHistories.Add(new PMHistories { Id = "pm1", Level1 = "Asthma", VisitHistories = [visit.VisitPMHistories.Single()] });
                 context.VisitInvestigation.Add(new VisitInvestigations
                 {
                     Id = "vi1", Findings = "clear", Visits = visit,
@@ -45,7 +44,7 @@ namespace TALSATOR.Tests
                 var visit = context.Visits
                     .Include(v => v.Patients)
                     .Include(v => v.VisitChiefComplaints).ThenInclude(c => c.CheifComplaints)
-                    .Include(v => v.VisitPMHistories)
+                    .Include(v => v.VisitPMHistories).ThenInclude(h => h.PMHistories)
                     .Include(v => v.VisitPSHistories).ThenInclude(h => h.PSHistories)
                     .Include(v => v.VisitDrugHisotries).ThenInclude(h => h.PSHistories)
                     .Include(v => v.VisitDiagnosis).ThenInclude(d => d.Possibilities)
@@ -56,6 +55,7 @@ namespace TALSATOR.Tests
                 Assert.Equal("Ahmed Karim", visit.Patients.Name);
                 Assert.Equal("Cough", visit.VisitChiefComplaints.Single().CheifComplaints.CheifComplaint);
                 Assert.Equal("2019", visit.VisitPMHistories.Single().SinceYear);
+                Assert.Equal("Asthma", visit.VisitPMHistories.Single().PMHistories.Level1);
                 Assert.Equal("Asthma", context.PMHistories.Single(h => h.VisitHistories.Any(l => l.Id == "vpm1")).Level1);
                 Assert.Equal("Appendectomy", visit.VisitPSHistories.Single().PSHistories.Name);
                 Assert.Equal("Aspirin", visit.VisitDrugHisotries.Single().PSHistories.Name);

@@ -10,9 +10,6 @@ namespace TALSATOR.Domain.Models
         public string SinceYear { get; set; }
         public string Note { get; set; }
         public Visits Visits { get; set; }
-        /// <summary>
-        /// This navigation is typed as PSHistories, not PMHistories.
-        /// </summary>
-        public PSHistories PMHistories { get; set; }
+        public PMHistories PMHistories { get; set; }
     }
 }

@@ -1148,9 +1148,6 @@ namespace TALSATOR.EntityFramework.Migrations
                     b.Property<string>("PMHistoriesId")
                         .HasColumnType("TEXT");
 
-                    b.Property<string>("PMHistoriesId1")
-                        .HasColumnType("TEXT");
-
                     b.Property<string>("PMHistoryID")
                         .HasColumnType("TEXT");
 
@@ -1166,8 +1163,6 @@ namespace TALSATOR.EntityFramework.Migrations
                     b.HasKey("Id");
 
                     b.HasIndex("PMHistoriesId");
-
-                    b.HasIndex("PMHistoriesId1");
 
                     b.HasIndex("VisitsId");
 
@@ -1444,13 +1439,9 @@ namespace TALSATOR.EntityFramework.Migrations
 
             modelBuilder.Entity("TALSATOR.Domain.Models.VisitPMHistories", b =>
                 {
-                    b.HasOne("TALSATOR.Domain.Models.PMHistories", null)
+                    b.HasOne("TALSATOR.Domain.Models.PMHistories", "PMHistories")
                         .WithMany("VisitHistories")
                         .HasForeignKey("PMHistoriesId");
-
-                    b.HasOne("TALSATOR.Domain.Models.PSHistories", "PMHistories")
-                        .WithMany()
-                        .HasForeignKey("PMHistoriesId1");
 
                     b.HasOne("TALSATOR.Domain.Models.Visits", "Visits")
                         .WithMany("VisitPMHistories")

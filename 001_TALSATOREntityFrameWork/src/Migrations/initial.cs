@@ -1183,8 +1183,7 @@ namespace TALSATOR.EntityFramework.Migrations
                     SinceYear = table.Column<string>(nullable: true),
                     Note = table.Column<string>(nullable: true),
                     PMHistoriesId = table.Column<string>(nullable: true),
-                    VisitsId = table.Column<string>(nullable: true),
-                    PMHistoriesId1 = table.Column<string>(nullable: true)
+                    VisitsId = table.Column<string>(nullable: true)
                 },
                 constraints: table =>
                 {
@@ -1197,15 +1196,6 @@ namespace TALSATOR.EntityFramework.Migrations
                         name: "FK_VisitPMHistories_PMHistories_PMHistoriesId",
                         column: x => x.PMHistoriesId,
                         principalTable: "PMHistories",
-                        principalColumn: "Id",
-                        onDelete: ReferentialAction.Restrict);
-                    // PMHistoriesId1 references PSHistories, not PMHistories, so one row can point
-                    // at a surgical history entry through this column while PMHistoriesId points
-                    // at a medical one.
-                    table.ForeignKey(
-                        name: "FK_VisitPMHistories_PSHistories_PMHistoriesId1",
-                        column: x => x.PMHistoriesId1,
-                        principalTable: "PSHistories",
                         principalColumn: "Id",
                         onDelete: ReferentialAction.Restrict);
                     // Restrict means a visit cannot be deleted while link rows reference it;
@@ -1404,11 +1394,6 @@ namespace TALSATOR.EntityFramework.Migrations
                 name: "IX_VisitPMHistories_PMHistoriesId",
                 table: "VisitPMHistories",
                 column: "PMHistoriesId");
-
-            migrationBuilder.CreateIndex(
-                name: "IX_VisitPMHistories_PMHistoriesId1",
-                table: "VisitPMHistories",
-                column: "PMHistoriesId1");
 
             migrationBuilder.CreateIndex(
                 name: "IX_VisitPMHistories_VisitsId",
