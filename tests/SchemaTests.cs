@@ -56,6 +56,22 @@ namespace TALSATOR.Tests
         }
 
         [Fact]
+        public async Task A_client_item_is_written_before_its_invoice_and_the_invoice_items()
+        {
+            var factory = await Database.Fresh();
+            using var context = factory.CreateDbContext();
+            // Definitions belongs to the program that fills DItems; no migration here creates it.
+            context.Database.ExecuteSqlRaw("CREATE TABLE Definitions (ID INTEGER PRIMARY KEY)");
+            context.Database.ExecuteSql($"INSERT INTO Definitions (ID) VALUES ({1})");
+
+            context.Database.ExecuteSql($"INSERT INTO DItems (DItem_ID, DefinitionID, IsValuesChanged) VALUES ({10}, {1}, {0})");
+            context.Database.ExecuteSql($"INSERT INTO Invoices (Id, FkClientID, FinalCharges) VALUES ({20}, {10}, {0.0})");
+            context.Database.ExecuteSql($"INSERT INTO DItems (DItem_ID, DefinitionID, FKInvoiceID, IsValuesChanged) VALUES ({11}, {1}, {20}, {0})");
+
+            Assert.Equal(2, context.Database.SqlQuery<int>($"SELECT COUNT(*) AS Value FROM DItems").Single());
+        }
+
+        [Fact]
         public void Snapshot_holds_the_model_of_the_context()
         {
             using var context = new TALSATOR.EntityFramework.TALSATORDbContextFactory().CreateDbContext();

@@ -31,7 +31,7 @@ namespace TALSATOR.EntityFramework.Migrations
                     b.Property<int>("DefinitionID")
                         .HasColumnType("INT(8)");
 
-                    b.Property<int>("FKInvoiceID")
+                    b.Property<int?>("FKInvoiceID")
                         .HasColumnType("INT");
 
                     b.Property<int?>("FKTransferID")
@@ -170,13 +170,13 @@ namespace TALSATOR.EntityFramework.Migrations
 
                     b.Property<DateTime?>("CreatedDate")
                         .HasColumnType("TIMESTAMP")
-                        .HasDefaultValueSql("CATEGORY:\"Value\" VALUE:\"{\"Id\":24,\"Name\":\"DefinitionCategory\"}\" COPYTOENTITIES:\"true\" NOCOPYTOENTITIES:\"false\" ");
+                        .HasDefaultValueSql("CURRENT_TIMESTAMP");
 
                     b.Property<int>("DefinitionId")
                         .HasColumnType("INT");
 
                     b.Property<DateTime?>("LastModified")
-                        .HasColumnType("DATE");
+                        .HasColumnType("TIMESTAMP");
 
                     b.Property<string>("Text")
                         .HasColumnType("NVARCHAR");
@@ -693,8 +693,7 @@ namespace TALSATOR.EntityFramework.Migrations
                     b.HasOne("TALSATOR.Domain.Domains.Invoice.Invoice", "Invoice")
                         .WithMany("ChargeIDs")
                         .HasForeignKey("FKInvoiceID")
-                        .OnDelete(DeleteBehavior.Cascade)
-                        .IsRequired();
+                        .OnDelete(DeleteBehavior.Cascade);
 
                     b.HasOne("TALSATOR.EntityFrameWork.Transfers.Transfer", "Transfer")
                         .WithMany()

@@ -22,10 +22,9 @@ namespace TALSATOR.EntityFramework.Migrations
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             // DItems and Invoices reference each other. An invoice needs a client DItem through
-            // FkClientID, and every DItem needs an invoice through FKInvoiceID. DItems and
-            // Transfers form the same loop. While foreign keys are enforced, the first rows in
-            // these tables can only be written if each reference already resolves at the moment
-            // SQLite checks it.
+            // FkClientID; a DItem names its invoice through FKInvoiceID, which the client item
+            // leaves empty, so the client is written first. DItems and Transfers form the same
+            // loop, broken the same way by the optional FKTransferID.
             migrationBuilder.CreateTable(
                 name: "DItems",
                 columns: table => new
@@ -34,7 +33,7 @@ namespace TALSATOR.EntityFramework.Migrations
                         .Annotation("Sqlite:Autoincrement", true),
                     JsonValues = table.Column<string>(type: "TEXT", nullable: true),
                     DefinitionID = table.Column<int>(type: "INT(8)", nullable: false),
-                    FKInvoiceID = table.Column<int>(type: "INT", nullable: false),
+                    FKInvoiceID = table.Column<int>(type: "INT", nullable: true),
                     CreatedDate = table.Column<DateTime>(type: "TIMESTAMP", nullable: false, defaultValueSql: "CURRENT_TIMESTAMP\n"),
                     LastModified = table.Column<DateTime>(type: "TIMESTAMP", nullable: true),
                     IsValuesChanged = table.Column<bool>(type: "INT", nullable: false),
@@ -292,7 +291,6 @@ namespace TALSATOR.EntityFramework.Migrations
                 constraints: table => table.PrimaryKey("PK_ordreevents", x => x.id));
 
             // Each value row must belong to an existing Definition and is deleted with it.
-            // LastModified uses a DATE column type, while the other tables use TIMESTAMP.
             migrationBuilder.CreateTable(
                 name: "Values",
                 columns: table => new
@@ -302,7 +300,7 @@ namespace TALSATOR.EntityFramework.Migrations
                     Text = table.Column<string>(type: "NVARCHAR", nullable: true),
                     DefinitionId = table.Column<int>(type: "INT", nullable: false),
                     CreatedDate = table.Column<DateTime>(type: "TIMESTAMP", nullable: true, defaultValueSql: "CURRENT_TIMESTAMP"),
-                    LastModified = table.Column<DateTime>(type: "DATE", nullable: true)
+                    LastModified = table.Column<DateTime>(type: "TIMESTAMP", nullable: true)
                 },
                 constraints: table =>
                 {
