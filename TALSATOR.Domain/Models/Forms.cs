@@ -8,6 +8,6 @@ namespace TALSATOR.Domain.Models
     public class Forms:BaseModel
     {
         public string Name { get; set; }
-        public System.Collections.Generic.ICollection<Prescriptions> Prescriptions { get; set; }
+        public ICollection<Prescriptions> Prescriptions { get; set; }
     }
 }

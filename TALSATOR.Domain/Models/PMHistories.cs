@@ -12,7 +12,7 @@ namespace TALSATOR.Domain.Models
         public string Level2 { get; set; }
         public string Level3 { get; set; }
         public string ICD10Codes { get; set; }
-        public System.Collections.Generic.ICollection<VisitPMHistories> VisitHistories { get; set; }
+        public ICollection<VisitPMHistories> VisitHistories { get; set; }
 
         /// <summary>
         /// Copies base fields, the three levels and ICD10Codes; VisitHistories is not copied and

@@ -9,7 +9,7 @@ namespace TALSATOR.Domain.Models
     public class PSHistories:BaseModel, ICloneable
     {
         public string Name { get; set; }
-        public System.Collections.Generic.ICollection<VisitPSHistories> VisitPSHistories { get; set; }
+        public ICollection<VisitPSHistories> VisitPSHistories { get; set; }
 
         /// <summary>
         /// Copies base fields and Name; the VisitPSHistories collection stays null in the copy.
